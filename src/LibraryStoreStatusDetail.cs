@@ -1,0 +1,13 @@
+/*
+ * Why the library store has the status it has.
+ */
+namespace Library
+{
+    public enum LibraryStoreStatusDetail
+    {
+        EnabledFullFeatures,
+        EnabledNetwork,
+        EnabledSearchUnavailable,
+        EnabledBatterySaver
+    }
+}
