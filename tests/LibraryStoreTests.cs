@@ -94,6 +94,7 @@ namespace Library.Tests
                 _registryConfig.SetValue(StringItem.LibraryFolderPath, folder);
                 MissingWpf.Ignore(_libraryStore.LoadSettings);
                 Assert.Equal(folder, _libraryStore.LibraryDirectory);
+                Assert.True(InCrawlScope(folder));
 
                 string otherFolder = CreateLibraryFolder();
                 MissingWpf.Ignore(() => _libraryStore.LibraryDirectory = otherFolder);
