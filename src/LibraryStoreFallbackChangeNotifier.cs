@@ -88,6 +88,8 @@ namespace Library
                 _pendingUpdate = true;
                 _lastUpdateTime = now;
             }
+            // Start alone leaves a running timer as it is; stopping first restarts the delay.
+            _timerFileChanged.Stop();
             _timerFileChanged.Start();
         }
 

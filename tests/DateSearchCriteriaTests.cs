@@ -1,6 +1,6 @@
 /*
  * Job 8: the date search covers a day, a month or a year from local midnight, written in UTC and
- * joined with the library's media types; an impossible date covers all dates.
+ * joined with the library's media types; an impossible date matches nothing.
  */
 using System;
 using System.Globalization;
@@ -34,11 +34,11 @@ namespace Library.Tests
         }
 
         [Fact]
-        public void ImpossibleDateCoversAllDates()
+        public void ImpossibleDateMatchesNothing()
         {
             string sql = new DateSearchCriteria(2023, 2, 30).GetWhereSql();
 
-            Assert.Equal(Expected(Utc(DateTime.MinValue), Utc(DateTime.MaxValue)), sql);
+            Assert.Equal(Expected(Utc(DateTime.MinValue), Utc(DateTime.MinValue)), sql);
         }
     }
 }

@@ -51,7 +51,8 @@ namespace Library.WindowsSearch
             }
             catch(Exception)
             {
-                // NO-OP 
+                // A date that does not exist leaves the range empty, so no media matches.
+                endDate = startDate;
             }
 
             // DATEENCODED can be null which breaks == which is why we use < and > instead

@@ -96,14 +96,15 @@ namespace Library.WindowsSearch
         {
             // The old status is compared before it is replaced, so the notifiers are retargeted
             // and LibraryStoreStatusChanged is raised only on a real change; a repeated status is
-            // stored without any notice.
+            // stored without any notice. As in InvokeChangeEvent, nothing is raised when there is
+            // no current Application.
             bool statusChanged = Status != newStatus || !(StatusDetail == newStatusDetail);
             Status = newStatus;
             StatusDetail = newStatusDetail;
 
             if (statusChanged)
             {
-                Application.Current.Dispatcher.Invoke(() =>
+                Application.Current?.Dispatcher.Invoke(() =>
                 {
                     // Both notifiers read LibraryDirectory again here, so a folder that could not
                     // be watched earlier gets another try.
