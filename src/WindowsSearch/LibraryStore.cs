@@ -98,7 +98,7 @@ namespace Library.WindowsSearch
             // and LibraryStoreStatusChanged is raised only on a real change; a repeated status is
             // stored without any notice. As in InvokeChangeEvent, nothing is raised when there is
             // no current Application.
-            bool statusChanged = Status != newStatus || !(StatusDetail == newStatusDetail);
+            bool statusChanged = Status != newStatus || StatusDetail != newStatusDetail;
             Status = newStatus;
             StatusDetail = newStatusDetail;
 
