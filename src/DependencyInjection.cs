@@ -13,7 +13,6 @@ using Library.WindowsSearch;
 using SnagitCommonDotNet.Utilities;
 using TechSmith.DependencyInjection.Dependency;
 using Unity.Lifetime;
-using ILibraryStoreInterop = Library.ILibraryStoreInterop;
 
 namespace Library
 {
