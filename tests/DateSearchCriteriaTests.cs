@@ -1,5 +1,5 @@
 /*
- * Job 8: the date search covers a day, a month or a year from local midnight, written in UTC and
+ * The date search covers a day, a month or a year from local midnight, written in UTC and
  * joined with the library's media types; an impossible date matches nothing.
  */
 using System;

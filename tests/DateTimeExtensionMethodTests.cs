@@ -1,5 +1,5 @@
 /*
- * Job 13: the abbreviated long date keeps the culture's order of month and day.
+ * The abbreviated long date keeps the culture's order of month and day.
  */
 using System;
 using System.Globalization;

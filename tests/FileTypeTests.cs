@@ -1,5 +1,5 @@
 /*
- * Job 9: file types are found by extension in any case, but only among the library's types, and
+ * File types are found by extension in any case, but only among the library's types, and
  * the comparer matches types by extension and handles nulls.
  */
 using Xunit;

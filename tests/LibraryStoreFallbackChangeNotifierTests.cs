@@ -1,5 +1,5 @@
 /*
- * Job 6: the fallback notifier turns a burst of file changes into one store-changed notice while
+ * The fallback notifier turns a burst of file changes into one store-changed notice while
  * the store has limited functionality, stays silent at full functionality, and takes a missing
  * folder without throwing. The test pumps the dispatcher that runs the notifier's timer, and
  * spaces the changes a little, as Mono's DispatcherTimer.Start is not safe from two threads at once.

@@ -1,5 +1,5 @@
 /*
- * Jobs 2, 3, 4 and 7: the library store built from the classes the host program joins, with a
+ * The library store built from the classes the host program joins, with a
  * file accessor that records its edits. Setting the folder indexes it and tells the notifier;
  * the settings load and save the folder; the folder's state gives IsMissing and IsInitialized;
  * the troubleshooter starts.

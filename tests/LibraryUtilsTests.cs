@@ -1,5 +1,5 @@
 /*
- * Job 14: library files are .snagx, .mp4 and .gif in any case; restore files add .snag.
+ * Library files are .snagx, .mp4 and .gif in any case; restore files add .snag.
  */
 using Xunit;
 

@@ -1,5 +1,5 @@
 /*
- * Job 11: binary search gives the index of a found item or the complement of its insertion
+ * Binary search gives the index of a found item or the complement of its insertion
  * point, and sorted insertion keeps the list in order.
  */
 using System;

@@ -1,5 +1,5 @@
 /*
- * Job 1: after the host's registrations, as the example makes them, and the library's own, each
+ * After the host's registrations, as the example makes them, and the library's own, each
  * library service resolves, the store and the manager as one shared instance each.
  */
 using Library.LibraryLocation;

@@ -1,5 +1,5 @@
 /*
- * Job 10: a known prefix with its colon and space is split from the tag in any case; anything
+ * A known prefix with its colon and space is split from the tag in any case; anything
  * else is an unprefixed tag.
  */
 using Xunit;

@@ -1,5 +1,5 @@
 /*
- * Job 12: a task left to run on its own hands its failure to the callback.
+ * A task left to run on its own hands its failure to the callback.
  */
 using System;
 using System.Threading.Tasks;

@@ -1,5 +1,5 @@
 /*
- * Jobs 5 and 15: the status watcher gives limited functionality for a network folder before the
+ * The status watcher gives limited functionality for a network folder before the
  * battery saver, full functionality otherwise, and nothing while watching is off; the power status
  * reads the battery saver from the system status flag.
  */
