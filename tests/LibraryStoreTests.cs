@@ -40,7 +40,7 @@ namespace Library.Tests
 
         private static bool InCrawlScope(string folder)
         {
-            return new CSearchManager().GetCatalog("SystemIndex").GetCrawlScopeManager().IncludedInCrawlScope(folder);
+            return new CSearchManager().GetCatalog(WindowsSearchService.SystemIndexCatalog).GetCrawlScopeManager().IncludedInCrawlScope(folder);
         }
 
         [Fact]
